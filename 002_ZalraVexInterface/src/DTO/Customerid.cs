@@ -1,0 +1,9 @@
+namespace ZalraVex.Interface.DTO
+{
+    /// <summary>
+    /// Carries no data; only Transaction.CustomerID refers to it.
+    /// </summary>
+    public class Customerid
+    {
+    }
+}
