@@ -12,7 +12,7 @@ namespace Logging
 {
     public class Logger
     {
-        private static ILog _log;
+        private static log4net.ILog _log;
 
         public Action<string> MessageReceived;
 

@@ -1,0 +1,6 @@
+namespace ZalraVex.Interface
+{
+    public interface IReceiptFields
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZalraVex.Interface
+{
+    using System.Collections.Generic;
+
+    public interface ITransLinkPinpadManager
+    {
+        IEnumerable<TransLinkPinpadInfo> GetAvailablePinpads();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Messaging.Messages
+{
+    public class LogMessage
+    {
+        public string Text { get; set; }
+    }
+}
