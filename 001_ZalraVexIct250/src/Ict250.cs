@@ -424,7 +424,7 @@ namespace ZalraVex.Ict250
         /// <summary>
         /// Kicks off a transaction
         /// </summary>
-        public void DoTransaction(TransactionDetails origTransDetails)
+        public void DoTransaction(Implementations.TransactionDetails origTransDetails)
         {
             DoTransaction();
         }

@@ -1,5 +1,5 @@
 using Implementations;
-using Implementations.ServiceLayer;
+using static Implementations.ServiceLayer;
 
 namespace WebServer
 {
@@ -32,7 +32,7 @@ namespace WebServer
             {
                 TestMode = s.TestMode,
                 LocationId = s.LocationId,
-                CloudEnvironment = Environments.Prod
+                CloudEnvironment = Environments.Production
             };
         }
     }

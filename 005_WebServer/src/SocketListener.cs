@@ -8,7 +8,7 @@ using System.ComponentModel;
 using ZalraVex.Interface;
 using DeviceManager;
 using Implementations;
-using Implementations.ServiceLayer;
+using static Implementations.ServiceLayer;
 using Messaging.Messages;
 using HardwareLibrary;
 using System.Threading;
@@ -535,16 +535,16 @@ namespace WebServer
             {
                 switch(cloudEnvironment)
                 {
-                    case Environments.Prod:
+                    case Environments.Production:
 			            baseUrl = "https://vts2.mivono.example";
                         break;
-                    case Environments.Performance:
+                    case Environments.Production2:
 			            baseUrl = "https://vts22.mivono.example";
                         break;
-                    case Environments.Beta:
+                    case Environments.Staging:
 			            baseUrl = "https://vts2-staging.mivono.example";
                         break;
-		            case Environments.BetaB:
+		            case Environments.Staging2:
 			            baseUrl = "https://vts2-staging2.mivono.example";
 			            break;
                     case Environments.Preview:

@@ -1,0 +1,7 @@
+namespace ZalraVex.Interface
+{
+    public interface IEmv
+    {
+        string TestGetSwipe();
+    }
+}

@@ -1,0 +1,8 @@
+using HardwareLibrary;
+
+namespace Implementations
+{
+    public class MissingTransactionsResponse : HttpResult
+    {
+    }
+}
