@@ -1065,7 +1065,8 @@ namespace ZalraVex.Ict250
 
         public string TestGetSwipe()
         {
-            throw new NotImplementedException();
+            // The iCT250 reads the card itself and hands no track data to the host.
+            return string.Empty;
         }
 
 

@@ -44,7 +44,7 @@ namespace WebServer
         /// <summary>
         /// Path of the configuration file returned on /Config.
         /// </summary>
-        private readonly string CONFIG_PATH = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\PaymentProcessingPartners\CloudHardwareService\configuration.txt";
+        internal static readonly string CONFIG_PATH = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\PaymentProcessingPartners\CloudHardwareService\configuration.txt";
 
         /// <summary>
         /// Folder holding the configurator pages.

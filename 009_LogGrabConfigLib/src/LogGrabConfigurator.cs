@@ -13,7 +13,6 @@ namespace LogGrabConfigLib
 
         public void SaveConfig(LogConfig config)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(ConfigPath));
             File.WriteAllText(ConfigPath, new JavaScriptSerializer().Serialize(config));
         }
     }
