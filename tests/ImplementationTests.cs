@@ -1,3 +1,4 @@
+using System.Globalization;
 using Implementations;
 using Xunit;
 using ZalraVex.Interface;
@@ -8,8 +9,10 @@ namespace CloudHardwareService.Tests
 {
     public class SoftPayRequestTests
     {
-        [Fact]
-        public void CommandStringHoldsTheFields()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("fr-CA")]
+        public void CommandStringHoldsTheFields(string culture)
         {
             var ei = new EasyIntegrator { DocParams = StaticMethods.BuildParamsDocument("") };
             var request = new SoftPayRequest
@@ -24,7 +27,16 @@ namespace CloudHardwareService.Tests
                 InvoiceNumber = 42
             };
 
-            Assert.Equal("10001^1^10002^16^10007^1250^10008^125^10010^JOHN^10022^65664^10030^1^10062^8^10032^42^", request.ToCommandString(ei));
+            var saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
+            try
+            {
+                Assert.Equal("10001^1^10002^16^10007^1250^10008^125^10010^JOHN^10022^65664^10030^1^10062^8^10032^42^", request.ToCommandString(ei));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = saved;
+            }
         }
 
         [Fact]

@@ -18,10 +18,13 @@ namespace CloudHardwareService.Tests
             Assert.False(Swipe.isManualEntry(Track1And2));
         }
 
-        [Fact]
-        public void Track2OnlyGivesTheAccount()
+        [Theory]
+        [InlineData(";5454545454545454=2612101?")]
+        [InlineData(";B5454545454545454=2612101?")]
+        [InlineData("abcdX;5454545454545454=2612101?")]
+        public void Track2OnlyGivesTheAccount(string swipe)
         {
-            Assert.Equal("5454545454545454", Swipe.getAccount(";5454545454545454=2612101?"));
+            Assert.Equal("5454545454545454", Swipe.getAccount(swipe));
         }
 
         [Fact]
@@ -77,6 +80,15 @@ namespace CloudHardwareService.Tests
                 Swipe.normalize(ref swipe);
                 Assert.Equal(Track1And2, swipe);
                 Assert.Equal("4111111111111111", Swipe.getAccount(swipe));
+
+                // Blank sentinels are left alone.
+                sentinels.SetAttribute("T1End", "");
+                sentinels.SetAttribute("T2Start", "");
+                sentinels.SetAttribute("T2End", "");
+                Swipe.SetSentinels(sentinels);
+                swipe = "!B4111111111111111^DOE/JOHN^2512101?;4111111111111111=2512101?";
+                Swipe.normalize(ref swipe);
+                Assert.Equal(Track1And2, swipe);
             }
             finally
             {

@@ -61,6 +61,13 @@ namespace CloudHardwareService.Tests
             Assert.Equal(0, new FileInfo(log).Length);
             Assert.Equal(new string('x', 101), File.ReadAllText(log + ".1"));
             Assert.Equal("older", File.ReadAllText(log + ".2"));
+
+            manager.MaxBackupFileCount = 2;
+            File.WriteAllText(log, new string('y', 101));
+            manager.RollLogFile();
+            Assert.Equal(new string('y', 101), File.ReadAllText(log + ".1"));
+            Assert.Equal(new string('x', 101), File.ReadAllText(log + ".2"));
+            Assert.False(File.Exists(log + ".3"));
         }
 
         [Fact]

@@ -3,8 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
+using System.Threading.Tasks;
 using Implementations;
 using Logging;
+using Messaging.Messages;
 using Xunit;
 
 namespace CloudHardwareService.Tests
@@ -125,11 +127,39 @@ namespace CloudHardwareService.Tests
             Assert.Matches("^[0-9a-f]{10}$", reference);
             var missing = Assert.Single(MissingTransactionFiles());
             Assert.Contains(reference, File.ReadAllText(missing));
+            // A file that can't be read is kept, since nothing of it was sent.
+            var unreadable = Path.Combine(Logger.GetLogPath(), "2000-1-01MissingTransactionResult.txt");
+            File.WriteAllText(unreadable, "short" + Environment.NewLine);
 
             StandIns.PointAt(_cloud.Url);
             Assert.StartsWith("REF", LogApproved(Guid.NewGuid()));
-            Eventually(() => !MissingTransactionFiles().Any());
+            Eventually(() => !File.Exists(missing));
             Assert.Contains(_cloud.Cloud.TransactionResults.Values.ToList(), r => (string)r["ExternalTransactionID"] == reference);
+            Assert.True(File.Exists(unreadable));
+            File.Delete(unreadable);
+        }
+
+        [Fact]
+        public void LogToTslRetriesWithAFreshWaitAfterASuccess()
+        {
+            var resending = StandIns.Collect<LogMessage>(m => m.Text.StartsWith("Failed to send transaction results. Resending in"));
+            Func<string> logApproved = () => LogApproved(Guid.NewGuid());
+
+            // Two failed tries, then the cloud answers.
+            StandIns.PointAt(_cloud.Url + "/gone");
+            var first = Task.Run(logApproved);
+            Assert.EndsWith("Attempt number 1", resending.Next().Text);
+            Assert.EndsWith("Attempt number 2", resending.Next().Text);
+            StandIns.PointAt(_cloud.Url);
+            Assert.StartsWith("REF", first.Result);
+
+            // The next failure waits one or two seconds again.
+            StandIns.PointAt(_cloud.Url + "/gone");
+            var second = Task.Run(logApproved);
+            var message = resending.Next().Text;
+            StandIns.PointAt(_cloud.Url);
+            Assert.StartsWith("REF", second.Result);
+            Assert.Matches("Resending in [12] seconds. Attempt number 1$", message);
         }
 
         [Fact]
@@ -171,14 +201,35 @@ namespace CloudHardwareService.Tests
             Assert.Equal("TX1", posted["TransId"]);
         }
 
-        [Fact]
-        public void GetAutoCloseBatchSettingsOfALocation()
+        private AutoCloseBatchSettings AutoCloseBatchSettingsIn(string zone, int locationKey)
         {
-            var offset = TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow);
-            var settings = _serviceLayer.GetAutoCloseBatchSettings(77);
+            var saved = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                return _serviceLayer.GetAutoCloseBatchSettings(locationKey);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", saved);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        [Fact]
+        public void GetAutoCloseBatchSettingsInLocalTime()
+        {
+            var settings = AutoCloseBatchSettingsIn("Etc/GMT+5", 77);
             Assert.True(settings.CloseBatchActive);
-            Assert.Equal(new TimeSpan(23, 30, 0) + offset, settings.BatchEndTime);
+            Assert.Equal(new TimeSpan(17, 0, 0), settings.BatchStartTime);
+            Assert.Equal(new TimeSpan(18, 30, 0), settings.BatchEndTime);
             Assert.Null(_serviceLayer.GetAutoCloseBatchSettings(78));
+
+            // A half-hour zone shifts by its minutes too, and the times stay within one day.
+            settings = AutoCloseBatchSettingsIn("Asia/Kolkata", 77);
+            Assert.Equal(new TimeSpan(3, 30, 0), settings.BatchStartTime);
+            Assert.Equal(new TimeSpan(5, 0, 0), settings.BatchEndTime);
         }
     }
 }

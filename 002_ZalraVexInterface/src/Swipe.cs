@@ -119,8 +119,9 @@ namespace ZalraVex.Interface
                 if (!t2Start.Equals(T2_START))
                     s = s.Replace(t2Start, T2_START);
 
-            if (!t2End.Equals(T2_END))
-                s = s.Replace(t2End, T2_END);
+            if (!String.IsNullOrEmpty(t2End))
+                if (!t2End.Equals(T2_END))
+                    s = s.Replace(t2End, T2_END);
 
             // Each Replace is a single pass, so "%%%" becomes "%%", not "%".
             if (s.Contains(T1_START + T1_START))
@@ -341,9 +342,9 @@ namespace ZalraVex.Interface
                 if (ndx != 0 && ndx != 1)
                     throw new Exception(swipeError);
 
-                track2 = newS.Substring(1);
+                track2 = newS.Substring(ndx + 1);
                 if (track2.StartsWith("B"))
-                    track2.Substring(1);
+                    track2 = track2.Substring(1);
 
                 ndx = track2.IndexOf(T2_END);
                 if (ndx <= 0)

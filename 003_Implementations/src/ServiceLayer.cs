@@ -211,6 +211,7 @@ namespace Implementations
                             result = LogMissingTransaction(remoteTransResult);
 
                         _retryCount = 0;
+                        _timeoutLength = 0;
 
                         return result;
                     }
@@ -262,9 +263,8 @@ namespace Implementations
                 return LogToTsl(remoteTransResult);
             }
 
-            // Both counters are reset here only after the retries are used up. After a success,
-            // only _retryCount is cleared by LogToTsl, so _timeoutLength carries over to the next
-            // failure.
+            // Both counters are reset here once the retries are used up, and by LogToTsl after a
+            // success.
             _retryCount = 0;
             _timeoutLength = 0;
             return LogMissingTransaction(remoteTransResult);
@@ -330,6 +330,7 @@ namespace Implementations
             if ((missingTransactionLogs == null) || !missingTransactionLogs.Any()) return;
 
             var transactionResults = new List<string>();
+            var readLogs = new List<string>();
             foreach (var file in missingTransactionLogs)
             {
                 try
@@ -337,8 +338,10 @@ namespace Implementations
                     // Each saved line starts with the "hh:mm:ss tt" stamp and " - " written by
                     // LogMissingTransaction, 14 characters in all (e.g. "03:07:12 PM - "), so
                     // Substring(14) leaves only the JSON. Changing either format breaks this, and
-                    // a line shorter than 14 characters throws and skips the rest of that file.
-                    transactionResults.AddRange(File.ReadAllLines(file).Select(l => l.Substring(14)));
+                    // a line shorter than 14 characters throws, so that file is neither sent nor
+                    // deleted.
+                    transactionResults.AddRange(File.ReadAllLines(file).Select(l => l.Substring(14)).ToList());
+                    readLogs.Add(file);
                 }
                 catch (Exception ex)
                 {
@@ -391,10 +394,9 @@ namespace Implementations
                         if (result.Success && result.StatusCode == 201)
                         {
                             MessageBus.Send(new LogMessage { Text = "Missing transactions successfully sent" });
-                            // Every file found earlier is deleted after one batch success. A file
-                            // that failed to read, or a line appended after the read, is deleted
-                            // without being sent.
-                            foreach (var file in missingTransactionLogs)
+                            // Only the files that were read and sent are deleted. A line appended
+                            // to one of them after the read is deleted without being sent.
+                            foreach (var file in readLogs)
                                 File.Delete(file);
                         }
                     }
@@ -544,12 +546,11 @@ namespace Implementations
                 if (ret.Result.CloseBatchActive)
                 {
                     // When batch close is active, the start and end times are shifted by the local
-                    // whole-hour UTC offset. For example, at UTC-5 an end time of 23:00 becomes
-                    // 18:00. Minutes in the offset are dropped, and the result can fall outside 0
-                    // to 24 hours.
-                    int utcOffset = TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).Hours;
-                    ret.Result.BatchEndTime = ret.Result.BatchEndTime + new TimeSpan(utcOffset, 0, 0);
-                    ret.Result.BatchStartTime = ret.Result.BatchStartTime + new TimeSpan(utcOffset, 0, 0);
+                    // UTC offset and kept within one day. For example, at UTC-5 an end time of
+                    // 23:00 becomes 18:00, and at UTC+05:30 it becomes 04:30.
+                    TimeSpan utcOffset = TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow);
+                    ret.Result.BatchEndTime = WithinOneDay(ret.Result.BatchEndTime + utcOffset);
+                    ret.Result.BatchStartTime = WithinOneDay(ret.Result.BatchStartTime + utcOffset);
                 }
                 return ret.Result;
             }
@@ -558,6 +559,11 @@ namespace Implementations
                 MessageBus.Send(new LogMessage { Text = "Exception in ServiceLayer.GetAutoCloseBatchSettings - " + ex.Message });
                 return null;
             }
+        }
+
+        private static TimeSpan WithinOneDay(TimeSpan time)
+        {
+            return TimeSpan.FromTicks((time.Ticks % TimeSpan.TicksPerDay + TimeSpan.TicksPerDay) % TimeSpan.TicksPerDay);
         }
     }
 }

@@ -58,9 +58,8 @@ namespace Logging
                     int fileNum = sortedLogNumbers[i];
                     if (File.Exists($"{LogFilePath}.{fileNum}"))
                     {
-                        // The test uses the position in the sorted list, not the file number, so
-                        // with 60 backups only entries past index 60 are deleted.
-                        if (i > MaxBackupFileCount)
+                        // A backup that would be numbered past MaxBackupFileCount is deleted.
+                        if (fileNum >= MaxBackupFileCount)
                         {
                             File.Delete($"{LogFilePath}.{fileNum}");
                         }

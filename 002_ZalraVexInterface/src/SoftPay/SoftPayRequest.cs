@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -139,9 +140,8 @@ namespace ZalraVex.Interface.SoftPay
 
             // Fields 10001, 10002, 10022, 10030 and 10062 are always written. Amounts of zero or
             // less, a blank clerk id and invoice 0 leave their fields out. Amounts go out in
-            // cents: 12.5 formats as "12.50" and becomes "1250". "F" uses the current culture's
-            // separator, and only "." is removed. The clerk id is cut to its first four
-            // characters.
+            // cents: 12.5 formats as "12.50" and becomes "1250", whatever the current culture. The
+            // clerk id is cut to its first four characters.
             System.Text.StringBuilder sb = new StringBuilder();
             // 10001 - Operation Id "Transaction Operation" 
             sb.Append(string.Format("{0}{1}{2}{3}", "10001", Separator, OperationId, Separator));
@@ -149,13 +149,13 @@ namespace ZalraVex.Interface.SoftPay
             sb.Append(string.Format("{0}{1}{2}{3}", "10002", Separator, TransactionId, Separator));
             //10007 - Base  amount, only required if neither total amount or gratuity amount is provided
             if (BaseAmount > 0)
-                sb.Append(string.Format("{0}{1}{2}{3}", "10007", Separator, BaseAmount.ToString("F").Replace(".", ""), Separator));
+                sb.Append(string.Format("{0}{1}{2}{3}", "10007", Separator, BaseAmount.ToString("F", CultureInfo.InvariantCulture).Replace(".", ""), Separator));
             //10008 - Tax amount, only required if total amount and gratuity amount are not provided
             if (TaxAmount > 0)
-                sb.Append(string.Format("{0}{1}{2}{3}", "10008", Separator, TaxAmount.ToString("F").Replace(".", ""), Separator));
+                sb.Append(string.Format("{0}{1}{2}{3}", "10008", Separator, TaxAmount.ToString("F", CultureInfo.InvariantCulture).Replace(".", ""), Separator));
             //10009  - Gratuity amount only value if total amount is provided
             if (TipAmount > 0)
-                sb.Append(string.Format("{0}{1}{2}{3}", "10009", Separator, TipAmount.ToString("F").Replace(".", ""), Separator));
+                sb.Append(string.Format("{0}{1}{2}{3}", "10009", Separator, TipAmount.ToString("F", CultureInfo.InvariantCulture).Replace(".", ""), Separator));
             //10010 - Clerk Identifier (max length to 4 digits)
             if (!string.IsNullOrWhiteSpace(ClerkId))
                 sb.Append(string.Format("{0}{1}{2}{3}", "10010", Separator, ClerkId.Substring(0, ClerkId.Length < 4 ? ClerkId.Length : 4), Separator));
