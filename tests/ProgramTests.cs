@@ -1,12 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using Messaging;
-using Messaging.Messages;
 using TerminalStandIn;
 using WebServer;
 using Xunit;
@@ -15,13 +14,14 @@ namespace CloudHardwareService.Tests
 {
     /// <summary>
     /// Installs the configurator page as the start command does and starts the service on a free
-    /// port as Program.Main starts it.
+    /// port as the start command starts it, in a process of its own: it makes its own Logger.
     /// </summary>
-    public class ServiceFixture
+    public class ServiceFixture : IDisposable
     {
         public static readonly string Share = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
         public static readonly string Pages = Path.Combine(RepositoryRoot(), "010_CloudHardwareService", "Pages");
         public static readonly string Installed = Path.Combine(Share, "PaymentProcessingPartners", "CloudHardwareService");
+        private readonly Process _service;
 
         public ServiceFixture()
         {
@@ -34,9 +34,23 @@ namespace CloudHardwareService.Tests
             Directory.CreateDirectory(Path.Combine(Share, "GalriNex", "Log", "CloudHardwareService"));
 
             Port = StandIns.FreePort();
-            new Thread(() => Program.Main(new[] { Port.ToString() })) { IsBackground = true }.Start();
-            for (var i = 0; i < 50 && Get("/Version").Status != 200; i++)
+            var start = new ProcessStartInfo("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CloudHardwareService.exe")}\" {Port}")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            _service = Process.Start(start);
+            _service.OutputDataReceived += (sender, line) => { };
+            _service.BeginOutputReadLine();
+            for (var i = 0; i < 100 && Get("/Version").Status != 200; i++)
                 Thread.Sleep(100);
+        }
+
+        public void Dispose()
+        {
+            _service.Kill();
+            _service.WaitForExit();
         }
 
         public int Port { get; }
@@ -197,9 +211,9 @@ namespace CloudHardwareService.Tests
         public void LogMessagesAreLoggedMasked()
         {
             var marker = Guid.NewGuid().ToString("N");
-            MessageBus.Send(new LogMessage { Text = marker + " 5454545454545454" });
+            _service.Get("/" + marker + "/5454545454545454");
             var log = File.ReadAllText(Path.Combine(Logging.Logger.GetLogPath(), "CloudHardware.log"));
-            Assert.Contains(marker + " 545454******5454", log);
+            Assert.Contains("GET request received : /" + marker + "/545454******5454", log);
             Assert.DoesNotContain("5454545454545454", log);
         }
     }
