@@ -115,6 +115,19 @@ namespace CloudHardwareService.Tests
         }
 
         [Fact]
+        public void PassphraseRulesReadTheTransFields()
+        {
+            var transFields = new Implementations.TransFields(null) { TransType = Trans.CREDIT_SALE, UniqueTransRef = "ICT123456789" };
+            Assert.True(Trans.isTransWithPassphrase(transFields));
+            Assert.True(Trans.doesTrumpParsingEncryption(transFields, Trans.VOID));
+            Assert.False(Trans.doesTrumpParsingEncryption(transFields, Trans.CREDIT_SALE));
+            transFields.AccountData = "4111111111111111";
+            Assert.False(Trans.doesTrumpParsingEncryption(transFields, Trans.VOID));
+            transFields.TransType = Trans.QUICK_RETURN;
+            Assert.False(Trans.isTransWithPassphrase(transFields));
+        }
+
+        [Fact]
         public void TransactionTypeStrings()
         {
             Assert.Equal(Trans.DEBIT_SALE, TransactionType.DebitSale.ToTransactionString());

@@ -34,16 +34,11 @@ namespace ZalraVex.Interface
             return s.Last(size);
         }
 
-        public static XmlElement GetElement(XmlElement parent, string name)
-        {
-            return GetElement(parent, name, false);
-        }
-
         /// <summary>
         /// The first child element with the name; when there is none it is appended if create is
         /// set, else null comes back. A null parent gives null.
         /// </summary>
-        public static XmlElement GetElement(XmlElement parent, string name, bool create)
+        public static XmlElement GetElement(XmlElement parent, string name, bool create = false)
         {
             if (parent == null)
                 return null;
