@@ -182,6 +182,8 @@ namespace CloudHardwareService.Tests
         public void PostingAnUnknownLocationIdFails()
         {
             Assert.Equal((500, "ACK"), _service.Post("/", NewLocationId("0-0000000-0")));
+            Assert.Equal(400, _service.Post("/", "LocationId=7-7777777-7").Status);
+            Assert.Equal(200, _service.Get("/Version").Status);
         }
 
         [Fact]
@@ -198,12 +200,16 @@ namespace CloudHardwareService.Tests
                 terminal.Stop();
             }
             Assert.Equal((200, "{ \"Success\": false }"), _service.Post("/PingDevice", PingInfo(StandIns.FreePort())));
+            Assert.Equal((200, "{ \"Success\": false }"), _service.Post("/PingDevice", ""));
+            Assert.Equal((200, "{ \"Success\": false }"), _service.Post("/PingDevice", "{ Device"));
         }
 
         [Fact]
         public void TestSwipeOfTheIct250ReadsNoTrack()
         {
             Assert.Equal((200, "{ \"Failed\": \"true\", \"Result\": \"\" }"), _service.Post("/TestSwipe", PingInfo(StandIns.FreePort())));
+            // No device of that name: the swipe fails and the service goes on.
+            Assert.Equal((200, "{ \"Failed\": \"true\", \"Result\": \"\" }"), _service.Post("/TestSwipe", PingInfo(StandIns.FreePort()).Replace("ICT250", "MX915")));
             Assert.Equal(200, _service.Get("/Version").Status);
         }
 

@@ -230,9 +230,17 @@ namespace WebServer
                             var pingInfoJson = reader.ReadToEnd();
 
                             var javaScriptSerializer = new JavaScriptSerializer();
-                            var pingInfo = javaScriptSerializer.Deserialize<PingInfo>(pingInfoJson);
+                            PingInfo pingInfo = null;
+                            try
+                            {
+                                pingInfo = javaScriptSerializer.Deserialize<PingInfo>(pingInfoJson);
+                            }
+                            catch (Exception e)
+                            {
+                                MessageBus.Send(new LogMessage { Text = "Exception occurred parsing PingInfo: " + e.Message });
+                            }
 
-                            var device = GetDevice(pingInfo.Device, pingInfo.From, pingInfo.TestMode);
+                            var device = pingInfo == null ? null : GetDevice(pingInfo.Device, pingInfo.From, pingInfo.TestMode);
 
                             // ping the device
                             var pingWorker = new BackgroundWorker
@@ -282,12 +290,20 @@ namespace WebServer
                             var pingInfoJson = reader.ReadToEnd();
 
                             var javaScriptSerializer = new JavaScriptSerializer();
-                            var pingInfo = javaScriptSerializer.Deserialize<PingInfo>(pingInfoJson);
+                            PingInfo pingInfo = null;
+                            try
+                            {
+                                pingInfo = javaScriptSerializer.Deserialize<PingInfo>(pingInfoJson);
+                            }
+                            catch (Exception e)
+                            {
+                                MessageBus.Send(new LogMessage { Text = "Exception occurred parsing PingInfo: " + e.Message });
+                            }
 
-                            var device = GetDevice(pingInfo.Device, pingInfo.From, pingInfo.TestMode);
+                            var device = pingInfo == null ? null : GetDevice(pingInfo.Device, pingInfo.From, pingInfo.TestMode);
 
                             
-                            swipe = ((IEmv) device).TestGetSwipe();
+                            swipe = (device as IEmv)?.TestGetSwipe() ?? string.Empty;
                             msg = swipe.Length > 24 ? "Success" : "Failed";
                         }
 
@@ -304,6 +320,15 @@ namespace WebServer
                         response.OutputStream.Close();
                         #endregion
 
+                        continue;
+                    }
+
+                    // A new LocationId may name a custom cloud that is sent the computer's name and
+                    // the API key, so only a caller on this computer may post one.
+                    if (!request.IsLocal)
+                    {
+                        response.StatusCode = 403;
+                        response.Close();
                         continue;
                     }
 
@@ -324,6 +349,18 @@ namespace WebServer
                         {
                             MessageBus.Send(new LogMessage() { Text = string.Format("Exception occurred parsing NewLocationID: {0}.  Trying to Recover...", e.InnerException) });
                             json = (NewLocationId)new JavaScriptSerializer().Deserialize<NewLocationIdSimplified>(content);
+                        }
+                        catch (ArgumentException e)
+                        {
+                            MessageBus.Send(new LogMessage() { Text = string.Format("Exception occurred parsing NewLocationID: {0}", e.Message) });
+                            json = null;
+                        }
+
+                        if (json == null)
+                        {
+                            response.StatusCode = 400;
+                            response.Close();
+                            continue;
                         }
 
                         Console.WriteLine(json.LocationId);
@@ -359,6 +396,11 @@ namespace WebServer
                     }
 
                     response.OutputStream.Close();
+                }
+                else
+                {
+                    response.StatusCode = 405;
+                    response.Close();
                 }
                 #endregion
             }
@@ -434,6 +476,7 @@ namespace WebServer
 
             // Test translogs
             easyIntegrator.CommunicationFields.TranslogTest = testMode;
+            easyIntegrator.CommunicationFields.InTestMode = testMode;
 
 
             return DeviceFinder.GetDevice(deviceConfig, from, easyIntegrator);
@@ -637,6 +680,8 @@ namespace WebServer
             {
                 imageRelativePath = imageRelativePath.Replace('/', '\\').Replace("\\\\", @"\");
                 MessageBus.Send(new LogMessage() { Text = "Writing image response : " + imageRelativePath });
+                // An image that can't be read is answered 404 when the catch below closes the response.
+                response.StatusCode = 404;
                 var imageBytes = File.ReadAllBytes(imageRelativePath);
                 response.StatusCode = 200;
                 response.ContentType = "application/octet-stream";
@@ -654,6 +699,7 @@ namespace WebServer
             catch (Exception e)
             {
                 MessageBus.Send(new LogMessage() { Text = "Exception in SocketListener.WriteImageResponse : " + e.Message });
+                response.Close();
             }
         }
 
