@@ -19,13 +19,13 @@ namespace ZalraVex.Interface
         public T Content { get; set; }
 
         /// <summary>
-        /// Names must be equal with ordinal comparison; Content is compared with its own Equals, so
-        /// a null Content on this side throws NullReferenceException.
+        /// Names must be equal with ordinal comparison; Content is compared with its own Equals, and
+        /// two null Contents are equal.
         /// </summary>
         public override bool Equals(object obj)
         {
             var other = obj as Named<T>;
-            return other != null && (Name == other.Name && Content.Equals(other.Content));
+            return other != null && (Name == other.Name && Equals(Content, other.Content));
         }
     }
 }
