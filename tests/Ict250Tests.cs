@@ -1,5 +1,6 @@
 using System;
 using Implementations;
+using Messaging;
 using Messaging.Messages;
 using TerminalStandIn;
 using Xunit;
@@ -87,6 +88,21 @@ namespace CloudHardwareService.Tests
             response = Run("CreditSale", 1.00m);
             Assert.Equal("51", response.ResponseCode);
             Assert.Equal("Declined", response.ResponseMessage);
+        }
+
+        [Fact]
+        public void PartialApprovalThatIsNotVoidedStaysPartial()
+        {
+            // The terminal takes the sale, then no further connection, so the void fails.
+            MessageBus.Receive<UpdateProgressLabel>(this, label =>
+            {
+                if (label.IsWaitingMessage)
+                    _terminal.Stop();
+            });
+            var response = Run("DebitSale", 60.00m);
+            Assert.Equal("10", response.ResponseCode);
+            Assert.Equal("Partial Authorization Amount Approval", response.ResponseMessage);
+            Assert.Equal("5000", response.TotalAmount);
         }
 
         [Fact]

@@ -377,8 +377,10 @@ namespace ZalraVex.Ict250
                 var bytesRead = 0;
                 var preBuffer = new byte[5];
 
-                //read 5 for the length
-                clientStream.Read(preBuffer, 0, preBuffer.Length);
+                //read 5 for the length, which may come in more than one segment
+                var headerRead = 0;
+                while (headerRead < preBuffer.Length && (bytesRead = clientStream.Read(preBuffer, headerRead, preBuffer.Length - headerRead)) > 0)
+                    headerRead += bytesRead;
                 var expectedLength = int.Parse(Encoding.ASCII.GetString(preBuffer));
                 var buffer = new byte[expectedLength];
 
@@ -551,8 +553,9 @@ namespace ZalraVex.Ict250
                         _easyIntegrator.ConfigFields.AllowPartialApprovals == false)
                     {
                         clientStream.Close();
-                        CustomVoid("ICT" + invoiceNumber);
-                        responseCode = "755";
+                        // Only a void that went through turns the partial approval into 755.
+                        if (CustomVoid("ICT" + invoiceNumber))
+                            responseCode = "755";
                     }
 
                     MessageBus.Send(new IngenicoPaymentResponse
@@ -713,14 +716,16 @@ namespace ZalraVex.Ict250
         }
 
         /// <summary>
-        ///  CustomVoid will do a partial auth void on the transaction
+        ///  CustomVoid will do a partial auth void on the transaction, and returns whether the void
+        ///  was approved
         /// </summary>
-        private void CustomVoid(string ICTNumber)
+        private bool CustomVoid(string ICTNumber)
         {
             var origTransFields = _easyIntegrator.TransFields.safeClone(_easyIntegrator);
             var origResultFields = _easyIntegrator.ResultsFields.clone2(_easyIntegrator);
 
             _easyIntegrator.TransFields.UniqueTransRef = ICTNumber;
+            _easyIntegrator.ResultsFields.ResultStatus = false;
 
             try
             {
@@ -732,9 +737,11 @@ namespace ZalraVex.Ict250
                 _easyIntegrator.Log.log(e.InnerException?.ToString());
             }
 
+            var voided = _easyIntegrator.ResultsFields.ResultStatus;
             _easyIntegrator.TransFields = origTransFields;
             _easyIntegrator.ResultsFields = origResultFields;
             CheckForReadyTerminal();
+            return voided;
         }
 
 
