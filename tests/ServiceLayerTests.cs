@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -123,7 +124,13 @@ namespace CloudHardwareService.Tests
                 File.Delete(file);
 
             StandIns.PointAt("http://127.0.0.1:" + StandIns.FreePort());
+            // The missed result is kept under a culture with no AM and PM designators.
+            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.DateTimeFormat.AMDesignator = culture.DateTimeFormat.PMDesignator = "";
+            var saved = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = culture;
             var reference = LogApproved(Guid.NewGuid());
+            Thread.CurrentThread.CurrentCulture = saved;
             Assert.Matches("^[0-9a-f]{10}$", reference);
             var missing = Assert.Single(MissingTransactionFiles());
             Assert.Contains(reference, File.ReadAllText(missing));
@@ -131,10 +138,12 @@ namespace CloudHardwareService.Tests
             var unreadable = Path.Combine(Logger.GetLogPath(), "2000-1-01MissingTransactionResult.txt");
             File.WriteAllText(unreadable, "short" + Environment.NewLine);
 
+            // Several results sent at once send the backlog once.
             StandIns.PointAt(_cloud.Url);
-            Assert.StartsWith("REF", LogApproved(Guid.NewGuid()));
+            Assert.All(Enumerable.Range(0, 4).AsParallel().WithDegreeOfParallelism(4).Select(i => LogApproved(Guid.NewGuid())).ToList(), r => Assert.StartsWith("REF", r));
             Eventually(() => !File.Exists(missing));
-            Assert.Contains(_cloud.Cloud.TransactionResults.Values.ToList(), r => (string)r["ExternalTransactionID"] == reference);
+            Thread.Sleep(1000);
+            Assert.Single(_cloud.Cloud.TransactionResults.Values.ToList(), r => (string)r["ExternalTransactionID"] == reference);
             Assert.True(File.Exists(unreadable));
             File.Delete(unreadable);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -31,6 +32,9 @@ namespace Implementations
         }
 
         private const int MAX_RETRY_COUNT = 5;
+        // One lock for the missing-transaction files: a result is not appended while the backlog
+        // is read, sent and deleted, and one backlog send runs at a time.
+        private static readonly object MissingTransactionLock = new object();
         private int _retryCount;
         private int _timeoutLength;
         private const string CloudStaging = "https://cloud-staging.vendor.example";
@@ -228,9 +232,9 @@ namespace Implementations
 #pragma warning disable 4014
                 // This runs on every exit from the method, whether it succeeded, retried or
                 // failed, so each send also tries to flush the saved backlog on a background
-                // thread. Those threads can overlap with each other and with new writes to the log
-                // files.
-                new Thread(SendMissingTransactionLogs) { IsBackground = true }.Start();
+                // thread. Those threads take turns through MissingTransactionLock, which new writes
+                // to the log files also wait for.
+                new Thread(() => { lock (MissingTransactionLock) SendMissingTransactionLogs(); }) { IsBackground = true }.Start();
 #pragma warning restore 4014
             }
         }
@@ -278,7 +282,10 @@ namespace Implementations
                 if (response.StatusCode == HttpStatusCode.Created)
                     return true;
                 else
+                {
+                    response.Close();
                     return false;
+                }
             }
             catch (Exception)
             {
@@ -290,7 +297,8 @@ namespace Implementations
         private string LogMissingTransaction(RemoteTransactionResult remoteTransResult)
         {
             MessageBus.Send(new LogMessage {Text = "Failed to send transaction results. Logging the missing transaction to send at a later time."});
-            string now = DateTime.Now.ToString("hh:mm:ss tt");
+            // The invariant culture always writes "AM" or "PM", so the stamp stays 11 characters.
+            string now = DateTime.Now.ToString("hh:mm:ss tt", CultureInfo.InvariantCulture);
             string date = DateTime.Now.ToString("yyyy-M-dd");
            
             var jsSerializer = new JavaScriptSerializer();
@@ -303,7 +311,8 @@ namespace Implementations
             // The file name starts with the local date, so each day gets its own file, and
             // SendMissingTransactionLogs finds them all by the common
             // "MissingTransactionResult.txt" ending.
-            Logger.AdhocLog(date + "MissingTransactionResult.txt", now + " - " + postString + Environment.NewLine);
+            lock (MissingTransactionLock)
+                Logger.AdhocLog(date + "MissingTransactionResult.txt", now + " - " + postString + Environment.NewLine);
 
             return remoteTransResult.ExternalTransactionID;
         }
@@ -394,8 +403,8 @@ namespace Implementations
                         if (result.Success && result.StatusCode == 201)
                         {
                             MessageBus.Send(new LogMessage { Text = "Missing transactions successfully sent" });
-                            // Only the files that were read and sent are deleted. A line appended
-                            // to one of them after the read is deleted without being sent.
+                            // Only the files that were read and sent are deleted. No line is
+                            // appended to them meanwhile, as the lock is held.
                             foreach (var file in readLogs)
                                 File.Delete(file);
                         }
