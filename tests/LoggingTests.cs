@@ -24,10 +24,12 @@ namespace CloudHardwareService.Tests
             string received = null;
             Logger.MessageReceived = m => received = m;
             var marker = Guid.NewGuid().ToString("N");
+            new Logger();
             Logger.Log(marker + " card 4111111111111111 swiped");
 
             Assert.Equal(marker + " card 4111111111111111 swiped", received);
-            var line = Array.Find(File.ReadAllLines(Path.Combine(Logger.GetLogPath(), "CloudHardware.log")), l => l.Contains(marker));
+            // A second Logger in the process does not write each line twice.
+            var line = Assert.Single(File.ReadAllLines(Path.Combine(Logger.GetLogPath(), "CloudHardware.log")), l => l.Contains(marker));
             Assert.Contains(" - Version: ", line);
             Assert.EndsWith(marker + " card 411111******1111 swiped", line);
         }

@@ -84,6 +84,8 @@ namespace Logging
             roller.LockingModel = new FileAppender.MinimalLock();
             
             roller.ActivateOptions();
+            // A later Logger replaces the appender of an earlier one, so each message is written once.
+            hierarchy.Root.RemoveAllAppenders();
             hierarchy.Root.AddAppender(roller);
 
             hierarchy.Root.Level = Level.Info;
