@@ -129,8 +129,15 @@ namespace CloudHardwareService.Tests
             culture.DateTimeFormat.AMDesignator = culture.DateTimeFormat.PMDesignator = "";
             var saved = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = culture;
-            var reference = LogApproved(Guid.NewGuid());
-            Thread.CurrentThread.CurrentCulture = saved;
+            string reference;
+            try
+            {
+                reference = LogApproved(Guid.NewGuid());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = saved;
+            }
             Assert.Matches("^[0-9a-f]{10}$", reference);
             var missing = Assert.Single(MissingTransactionFiles());
             Assert.Contains(reference, File.ReadAllText(missing));

@@ -230,15 +230,7 @@ namespace WebServer
                             var pingInfoJson = reader.ReadToEnd();
 
                             var javaScriptSerializer = new JavaScriptSerializer();
-                            PingInfo pingInfo = null;
-                            try
-                            {
-                                pingInfo = javaScriptSerializer.Deserialize<PingInfo>(pingInfoJson);
-                            }
-                            catch (Exception e)
-                            {
-                                MessageBus.Send(new LogMessage { Text = "Exception occurred parsing PingInfo: " + e.Message });
-                            }
+                            var pingInfo = ParsePingInfo(javaScriptSerializer, pingInfoJson);
 
                             var device = pingInfo == null ? null : GetDevice(pingInfo.Device, pingInfo.From, pingInfo.TestMode);
 
@@ -290,15 +282,7 @@ namespace WebServer
                             var pingInfoJson = reader.ReadToEnd();
 
                             var javaScriptSerializer = new JavaScriptSerializer();
-                            PingInfo pingInfo = null;
-                            try
-                            {
-                                pingInfo = javaScriptSerializer.Deserialize<PingInfo>(pingInfoJson);
-                            }
-                            catch (Exception e)
-                            {
-                                MessageBus.Send(new LogMessage { Text = "Exception occurred parsing PingInfo: " + e.Message });
-                            }
+                            var pingInfo = ParsePingInfo(javaScriptSerializer, pingInfoJson);
 
                             var device = pingInfo == null ? null : GetDevice(pingInfo.Device, pingInfo.From, pingInfo.TestMode);
 
@@ -448,6 +432,22 @@ namespace WebServer
             if (args.Error != null)
             {
                 MessageBus.Send(new LogMessage { Text = "Error pinging device: " + args.Error });
+            }
+        }
+
+        /// <summary>
+        /// The ping or test swipe request, or null when its body can't be read as one.
+        /// </summary>
+        private static PingInfo ParsePingInfo(JavaScriptSerializer javaScriptSerializer, string pingInfoJson)
+        {
+            try
+            {
+                return javaScriptSerializer.Deserialize<PingInfo>(pingInfoJson);
+            }
+            catch (Exception e)
+            {
+                MessageBus.Send(new LogMessage { Text = "Exception occurred parsing PingInfo: " + e.Message });
+                return null;
             }
         }
 
