@@ -19,7 +19,7 @@ namespace CloudHardwareService.Tests
     public class ServiceFixture : IDisposable
     {
         public static readonly string Share = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-        public static readonly string Pages = Path.Combine(RepositoryRoot(), "010_CloudHardwareService", "Pages");
+        public static readonly string Pages = Path.Combine(RepositoryRoot(), "src", "CloudHardwareService", "Pages");
         public static readonly string Installed = Path.Combine(Share, "PaymentProcessingPartners", "CloudHardwareService");
         private readonly Process _service;
 
