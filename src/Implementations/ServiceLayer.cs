@@ -70,7 +70,7 @@ namespace Implementations
             get
             {
                 // When no environment is set, the cloud staging URL is used.
-                if (ServiceLayer.CloudEnvironment == null)
+                if (CloudEnvironment == null)
                     return CloudStaging;
                 if (CloudEnvironment == Environments.Staging)
                     return CloudStaging;
@@ -93,10 +93,6 @@ namespace Implementations
                     return CloudPreview;
                 if (CloudEnvironment == Environments.StressTest)
                     return CloudStressTest;
-                if (CloudEnvironment == Environments.Custom)
-                    return CustomCloudEnvironment;
-                if (CloudEnvironment == Environments.System)
-                    return CloudSystem;
                 // Production, and any value not matched above, resolve to the production cloud
                 // URL.
                 return CloudProd;
@@ -229,13 +225,11 @@ namespace Implementations
             }
             finally
             {
-#pragma warning disable 4014
                 // This runs on every exit from the method, whether it succeeded, retried or
                 // failed, so each send also tries to flush the saved backlog on a background
                 // thread. Those threads take turns through MissingTransactionLock, which new writes
                 // to the log files also wait for.
                 new Thread(() => { lock (MissingTransactionLock) SendMissingTransactionLogs(); }) { IsBackground = true }.Start();
-#pragma warning restore 4014
             }
         }
 
@@ -249,7 +243,7 @@ namespace Implementations
             {
                 _retryCount++;
                 // The seed is the millisecond part of the clock, in the range 0 to 999.
-                var random = new Random(Convert.ToInt32(DateTime.Now.TimeOfDay.Milliseconds));
+                var random = new Random(DateTime.Now.TimeOfDay.Milliseconds);
                 // The delay grows on every attempt by a random 1 or 2 seconds, since Next's upper
                 // bound is exclusive. Five attempts therefore wait about 5 to 10 seconds in total
                 // before the result is written to the log.
@@ -517,12 +511,11 @@ namespace Implementations
 
         private ServiceClient GetClient()
         {
-            var client = new ServiceClient
+            return new ServiceClient
             {
                 BaseUrl = GetEnvironment,
                 Headers = {{"x-apikey", "YOUR_API_KEY"}}
             };
-            return client;
         }
 
         public virtual HttpResult PostCloseBatchResults(string deviceName, int locationKey, ICloseBatchFields closeBatchFields, string transId)

@@ -18,7 +18,6 @@ namespace Logging
                 return LogFileDirectory + @"\" + LogFileName;
             } 
         }
-        private int _checkPeriod;
         public string LogFileName { get; set; }
         public string LogFileDirectory { get; set; }
         public int MaxLogFileSize { get; set; }

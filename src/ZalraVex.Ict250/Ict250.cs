@@ -549,8 +549,8 @@ namespace ZalraVex.Ict250
                     var authNum = GetResponseFieldValue(response, APPROVAL_CODE);
 
                     //cancel partial approvals because we don't have a means to signify a partial approval to the customer yet
-                    if (String.Equals(responseCode, "10") == true &&
-                        _easyIntegrator.ConfigFields.AllowPartialApprovals == false)
+                    if (String.Equals(responseCode, "10") &&
+                        !_easyIntegrator.ConfigFields.AllowPartialApprovals)
                     {
                         clientStream.Close();
                         // Only a void that went through turns the partial approval into 755.
@@ -773,9 +773,9 @@ namespace ZalraVex.Ict250
                     var responseCode = GetResponseFieldValue(response, RESPONSE_CODE);
                     var settlementReport = GetResponseFieldValue(response, SETTLEMENT_REPORT);
 
-                    _easyIntegrator.ResultsFields.ResultStatus = responseCode.Equals("00") ? true : false;
+                    _easyIntegrator.ResultsFields.ResultStatus = responseCode.Equals("00");
                     string batchNumber;
-                    _easyIntegrator.CloseBatchFields = (ICloseBatchFields)ParseSettlementData(settlementReport, out batchNumber);
+                    _easyIntegrator.CloseBatchFields = ParseSettlementData(settlementReport, out batchNumber);
 
                     MessageBus.Send(new IngenicoPaymentResponse
                     {

@@ -91,8 +91,7 @@ namespace ZalraVex.Interface
                 var ba = new BitArray(_config);
                 // BitArray puts bit 0 of each byte first, so (1, 7) is the top bit of byte 1,
                 // value 0x80.
-                var result = ba.Get((aByte*8) + aBit);
-                return result;
+                return ba.Get((aByte*8) + aBit);
             }
             catch (System.Exception e)
             {

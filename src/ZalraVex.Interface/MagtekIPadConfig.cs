@@ -148,8 +148,7 @@ namespace ZalraVex.Interface
             try
             {
                 var ba = new BitArray(Config);
-                var result = ba.Get((aByte * 8) + aBit);
-                return result;
+                return ba.Get((aByte * 8) + aBit);
             }
             catch (System.Exception e)
             {

@@ -9,8 +9,7 @@ namespace ZalraVex.Interface
         /// </summary>
         public static String Last(this string input, int size)
         {
-            // This first value is always replaced below.
-            var result= (input != null) ? "" : null;
+            string result;
             // Shorter or equal strings come back as they are, and null stays null; a negative size
             // makes Substring throw.
             if (input != null && input.Length > size)

@@ -42,8 +42,7 @@ namespace ZalraVex.Interface
             var isManual = isManualEntry(s);
             var beginsWithSentinel = Swipe.beginsWithSentinel(s);
             var containsSentinel = Swipe.ContainsSetinels(s);
-            var wasEncrypted = !isManual && !beginsWithSentinel && containsSentinel;
-            return wasEncrypted;
+            return !isManual && !beginsWithSentinel && containsSentinel;
         }
 
         /// <summary>
