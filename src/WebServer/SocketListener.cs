@@ -673,16 +673,16 @@ namespace WebServer
         /// the favicon or the .png logo image.
         /// </summary>
         /// <param name="response"></param>
-        /// <param name="imageRelativePath"></param>
-        private static void WriteImageResponse(HttpListenerResponse response, string imageRelativePath)
+        /// <param name="imagePath"></param>
+        private static void WriteImageResponse(HttpListenerResponse response, string imagePath)
         {
             try
             {
-                imageRelativePath = imageRelativePath.Replace('/', '\\').Replace("\\\\", @"\");
-                MessageBus.Send(new LogMessage() { Text = "Writing image response : " + imageRelativePath });
+                imagePath = imagePath.Replace('/', '\\').Replace("\\\\", @"\");
+                MessageBus.Send(new LogMessage() { Text = "Writing image response : " + imagePath });
                 // An image that can't be read is answered 404 when the catch below closes the response.
                 response.StatusCode = 404;
-                var imageBytes = File.ReadAllBytes(imageRelativePath);
+                var imageBytes = File.ReadAllBytes(imagePath);
                 response.StatusCode = 200;
                 response.ContentType = "application/octet-stream";
                 response.ContentLength64 = imageBytes.Length;

@@ -246,9 +246,9 @@ namespace ZalraVex.Ict250
         private void LoadSettings()
         {
             var feDoc = _easyIntegrator.DocParams.DocumentElement;
-            var pinpads = StaticMethods.GetElement(feDoc, "Devices");
-            var device = StaticMethods.GetElement(pinpads, "Pinpads");
-            var docElement = StaticMethods.GetElement(device, "ICT250");
+            var devices = StaticMethods.GetElement(feDoc, "Devices");
+            var pinpads = StaticMethods.GetElement(devices, "Pinpads");
+            var docElement = StaticMethods.GetElement(pinpads, "ICT250");
 
             try
             {

@@ -131,12 +131,12 @@ namespace ZalraVex.Interface.SoftPay
         /// <returns>The command string</returns>
         public string ToCommandString(IEasyIntegrator ei)
         {
-            XmlElement e = StaticMethods.GetElement(ei.DocParams.DocumentElement, "Devices");
-            XmlElement e2 = StaticMethods.GetElement(e, "Vx820", true);
+            XmlElement devices = StaticMethods.GetElement(ei.DocParams.DocumentElement, "Devices");
+            StaticMethods.GetElement(devices, "Vx820", true);
 
             // This must run before field 10001 is written, because for OperationId 306 with
             // TransactionId 1 it resets OperationId to 1.
-            int tt = ParseTransactionTypeMessage();
+            int transactionTypeMessage = ParseTransactionTypeMessage();
 
             // Fields 10001, 10002, 10022, 10030 and 10062 are always written. Amounts of zero or
             // less, a blank clerk id and invoice 0 leave their fields out. Amounts go out in
@@ -160,7 +160,7 @@ namespace ZalraVex.Interface.SoftPay
             if (!string.IsNullOrWhiteSpace(ClerkId))
                 sb.Append(string.Format("{0}{1}{2}{3}", "10010", Separator, ClerkId.Substring(0, ClerkId.Length < 4 ? ClerkId.Length : 4), Separator));
             //10022 - Transaction Type Message, Bifrost internal code. 
-            sb.Append(string.Format("{0}{1}{2}{3}", "10022", Separator, tt, Separator));
+            sb.Append(string.Format("{0}{1}{2}{3}", "10022", Separator, transactionTypeMessage, Separator));
 
             //10030 - Card Type; Use SoftPay Card Type Message instead of Bifrost
             sb.Append(string.Format("{0}{1}{2}{3}", "10030", Separator, (int)CardType, Separator));
