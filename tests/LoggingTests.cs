@@ -23,7 +23,8 @@ namespace CloudHardwareService.Tests
         {
             string received = null;
             Logger.MessageReceived = m => received = m;
-            var marker = Guid.NewGuid().ToString("N");
+            // The hyphens keep every run of digits under 13, so the mask leaves the marker alone.
+            var marker = Guid.NewGuid().ToString("D");
             new Logger();
             Logger.Log(marker + " card 4111111111111111 swiped");
 
