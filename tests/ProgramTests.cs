@@ -216,7 +216,8 @@ namespace CloudHardwareService.Tests
         [Fact]
         public void LogMessagesAreLoggedMasked()
         {
-            var marker = Guid.NewGuid().ToString("N");
+            // The hyphens keep every run of digits under 13, so the mask leaves the marker alone.
+            var marker = Guid.NewGuid().ToString("D");
             _service.Get("/" + marker + "/5454545454545454");
             var log = File.ReadAllText(Path.Combine(Logging.Logger.GetLogPath(), "CloudHardware.log"));
             Assert.Contains("GET request received : /" + marker + "/545454******5454", log);
